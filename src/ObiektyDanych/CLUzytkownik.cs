@@ -1,0 +1,8 @@
+using System;
+
+namespace SelroTro.ObiektyDanych
+{
+    public class CLUzytkownik
+    {
+    }
+}
