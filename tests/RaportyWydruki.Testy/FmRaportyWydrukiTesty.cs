@@ -48,21 +48,26 @@ namespace SelroTro.RaportyWydruki.Testy
             return x;
         }
 
-        //Kliknięcie przycisku otwierającego okno modalne: okno jest odczytywane i zamykane z timera
-        private static Form KliknijIZamknijModalne(FmRaportyWydruki fm, String przycisk, Action<Form> czytaj)
+        //Kliknięcie przycisku otwierającego okno modalne: okna są odczytywane (pierwsze) i zamykane z timera
+        private static List<Form> KliknijIZamknijModalne(FmRaportyWydruki fm, String przycisk, Action<Form> czytaj)
         {
-            Form modalne = null;
+            List<Form> okna = new List<Form>();
+            Exception blad = null;
             Timer tm = new Timer();
             tm.Interval = 300;
             tm.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (f != fm && f.Modal)
+                    if (f != fm && f.Modal && !okna.Contains(f))
                     {
-                        tm.Stop();
-                        modalne = f;
-                        czytaj(f);
+                        okna.Add(f);
+                        try
+                        {
+                            if (okna.Count == 1)
+                                czytaj(f);
+                        }
+                        catch (Exception ex) { blad = ex; }
                         f.Close();
                         return;
                     }
@@ -72,7 +77,9 @@ namespace SelroTro.RaportyWydruki.Testy
             Znajdz<Button>(fm, przycisk).PerformClick();
             tm.Stop();
             tm.Dispose();
-            return modalne;
+            if (blad != null)
+                throw blad;
+            return okna;
         }
 
         private static int PoliczStrony(PrintDocument wyd)
@@ -150,17 +157,16 @@ namespace SelroTro.RaportyWydruki.Testy
         {
             FmRaportyWydruki fm = Otworz("Raport");
             String komunikat = null;
-            Form okno = KliknijIZamknijModalne(fm, "butDrukuj", f =>
+            List<Form> okna = KliknijIZamknijModalne(fm, "butDrukuj", f =>
                 komunikat = (String)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-            Assert.IsNotType<PrintPreviewDialog>(okno);
+            Assert.IsNotType<PrintPreviewDialog>(Assert.Single(okna));
             Assert.Equal("Nie wybrano kolumn do wydruku.", komunikat);
 
             Wybierz(Znajdz<ListBox>(fm, "lbNaglowki"), "Lp", "Magazyn");
             Znajdz<Button>(fm, "butWPrawo").PerformClick();
             int strony = 0;
-            okno = KliknijIZamknijModalne(fm, "butDrukuj", f => strony = PoliczStrony(((PrintPreviewDialog)f).Document));
-            Assert.IsType<PrintPreviewDialog>(okno);
-            Assert.IsType<Wydruk>(((PrintPreviewDialog)okno).Document);
+            okna = KliknijIZamknijModalne(fm, "butDrukuj", f => strony = PoliczStrony(((PrintPreviewDialog)f).Document));
+            Assert.IsType<Wydruk>(Assert.IsType<PrintPreviewDialog>(Assert.Single(okna)).Document);
             Assert.Equal(1, strony);
             fm.Close();
         }
