@@ -11,8 +11,8 @@ if [ -n "$pakiety" ]; then
   apt-get update
   DEBIAN_FRONTEND=noninteractive apt-get install -y $pakiety
 fi
-if ! pgrep -x cupsd >/dev/null; then
-  cupsd
+if ! lpstat -r 2>/dev/null | grep -q "scheduler is running"; then
+  pgrep -x cupsd >/dev/null || cupsd
   for i in $(seq 1 50); do
     lpstat -r 2>/dev/null | grep -q "scheduler is running" && break
     sleep 0.2
