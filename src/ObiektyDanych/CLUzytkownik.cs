@@ -1,5 +1,3 @@
-using System;
-
 namespace SelroTro.ObiektyDanych
 {
     public class CLUzytkownik
