@@ -82,14 +82,6 @@ namespace SelroTro.RaportyWydruki.Testy
             return okna;
         }
 
-        private static int PoliczStrony(PrintDocument wyd)
-        {
-            PreviewPrintController pc = new PreviewPrintController();
-            wyd.PrintController = pc;
-            wyd.Print();
-            return pc.GetPreviewPageInfo().Length;
-        }
-
         [Fact]
         public void Otwarcie_WypelniaKolumnyIDrukarke()
         {
@@ -165,7 +157,8 @@ namespace SelroTro.RaportyWydruki.Testy
             Wybierz(Znajdz<ListBox>(fm, "lbNaglowki"), "Lp", "Magazyn");
             Znajdz<Button>(fm, "butWPrawo").PerformClick();
             int strony = 0;
-            okna = KliknijIZamknijModalne(fm, "butDrukuj", f => strony = PoliczStrony(((PrintPreviewDialog)f).Document));
+            DataTable dt;
+            okna = KliknijIZamknijModalne(fm, "butDrukuj", f => strony = WydrukTesty.Drukuj((Wydruk)((PrintPreviewDialog)f).Document, out dt));
             Assert.IsType<Wydruk>(Assert.IsType<PrintPreviewDialog>(Assert.Single(okna)).Document);
             Assert.Equal(1, strony);
             fm.Close();

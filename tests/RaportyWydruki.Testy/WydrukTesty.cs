@@ -29,7 +29,7 @@ namespace SelroTro.RaportyWydruki.Testy
         }
 
         //Drukuje do podglądu; zwraca liczbę stron i tabelę położenia tekstów wyliczoną przez Wydruk
-        private static int Drukuj(Wydruk wyd, out DataTable dtTekstWspStrona)
+        internal static int Drukuj(Wydruk wyd, out DataTable dtTekstWspStrona)
         {
             PreviewPrintController pc = new PreviewPrintController();
             wyd.PrintController = pc;
