@@ -12,7 +12,8 @@ if [ -n "$pakiety" ]; then
   DEBIAN_FRONTEND=noninteractive apt-get install -y $pakiety
 fi
 if ! lpstat -r 2>/dev/null | grep -q "scheduler is running"; then
-  pgrep -x cupsd >/dev/null || cupsd
+  # Bez pgrep: zabity cupsd zostaje jako zombie, gdy proces nr 1 go nie sprząta.
+  cupsd
   for i in $(seq 1 50); do
     lpstat -r 2>/dev/null | grep -q "scheduler is running" && break
     sleep 0.2
