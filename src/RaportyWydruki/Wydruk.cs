@@ -258,45 +258,45 @@ namespace SelroTro.RaportyWydruki
         {
             dtTekstWspStrona = new DataTable();
 
-            DataColumn dsNazwaKolumny;
-            dsNazwaKolumny = new DataColumn("Typ", Type.GetType("System.String"));
-            DataColumn dtTypTekstuKomorki;
-            dtTypTekstuKomorki = new DataColumn("Tekst", Type.GetType("System.String"));
-            DataColumn dtCentrowanie;
-            dtCentrowanie = new DataColumn("Centrowanie", Type.GetType("System.String"));
-            DataColumn dtPowiekszenie;
-            dtPowiekszenie = new DataColumn("Powiekszenie", Type.GetType("System.String"));
-            DataColumn dtObrys;
-            dtObrys = new DataColumn("Obrys", Type.GetType("System.String"));
+            DataColumn dcTyp;
+            dcTyp = new DataColumn("Typ", Type.GetType("System.String"));
+            DataColumn dcTekst;
+            dcTekst = new DataColumn("Tekst", Type.GetType("System.String"));
+            DataColumn dcCentrowanie;
+            dcCentrowanie = new DataColumn("Centrowanie", Type.GetType("System.String"));
+            DataColumn dcPowiekszenie;
+            dcPowiekszenie = new DataColumn("Powiekszenie", Type.GetType("System.String"));
+            DataColumn dcObrys;
+            dcObrys = new DataColumn("Obrys", Type.GetType("System.String"));
             DataColumn dcNumerLinii;
             dcNumerLinii = new DataColumn("NumerLinii", Type.GetType("System.Int32"));
-            DataColumn dStyl;
-            dStyl = new DataColumn("NumerKolumny", Type.GetType("System.Int32"));
+            DataColumn dcNumerKolumny;
+            dcNumerKolumny = new DataColumn("NumerKolumny", Type.GetType("System.Int32"));
 
             //Nie wywalam, raczej najlepiej zeby bylo niezalezne od programu wykonującego.
-            DataColumn dtPozX;
-            dtPozX = new DataColumn("WspX", Type.GetType("System.Double"));
-            DataColumn dtPozY;
-            dtPozY = new DataColumn("WspY", Type.GetType("System.Double"));
-            DataColumn dtSzerokosc;
-            dtSzerokosc = new DataColumn("Szerokosc", Type.GetType("System.Double"));
-            DataColumn dtWysokosc;
-            dtWysokosc = new DataColumn("Wysokosc", Type.GetType("System.Double"));
-            DataColumn dtNumerStrony;
-            dtNumerStrony = new DataColumn("NumerStrony", Type.GetType("System.Int32"));
+            DataColumn dcWspX;
+            dcWspX = new DataColumn("WspX", Type.GetType("System.Double"));
+            DataColumn dcWspY;
+            dcWspY = new DataColumn("WspY", Type.GetType("System.Double"));
+            DataColumn dcSzerokosc;
+            dcSzerokosc = new DataColumn("Szerokosc", Type.GetType("System.Double"));
+            DataColumn dcWysokosc;
+            dcWysokosc = new DataColumn("Wysokosc", Type.GetType("System.Double"));
+            DataColumn dcNumerStrony;
+            dcNumerStrony = new DataColumn("NumerStrony", Type.GetType("System.Int32"));
 
-            dtTekstWspStrona.Columns.Add(dsNazwaKolumny);
-            dtTekstWspStrona.Columns.Add(dtTypTekstuKomorki);
-            dtTekstWspStrona.Columns.Add(dtCentrowanie);
-            dtTekstWspStrona.Columns.Add(dtPowiekszenie);
-            dtTekstWspStrona.Columns.Add(dtObrys);
+            dtTekstWspStrona.Columns.Add(dcTyp);
+            dtTekstWspStrona.Columns.Add(dcTekst);
+            dtTekstWspStrona.Columns.Add(dcCentrowanie);
+            dtTekstWspStrona.Columns.Add(dcPowiekszenie);
+            dtTekstWspStrona.Columns.Add(dcObrys);
             dtTekstWspStrona.Columns.Add(dcNumerLinii);
-            dtTekstWspStrona.Columns.Add(dStyl);
-            dtTekstWspStrona.Columns.Add(dtPozX);
-            dtTekstWspStrona.Columns.Add(dtPozY);
-            dtTekstWspStrona.Columns.Add(dtSzerokosc);
-            dtTekstWspStrona.Columns.Add(dtWysokosc);
-            dtTekstWspStrona.Columns.Add(dtNumerStrony);
+            dtTekstWspStrona.Columns.Add(dcNumerKolumny);
+            dtTekstWspStrona.Columns.Add(dcWspX);
+            dtTekstWspStrona.Columns.Add(dcWspY);
+            dtTekstWspStrona.Columns.Add(dcSzerokosc);
+            dtTekstWspStrona.Columns.Add(dcWysokosc);
+            dtTekstWspStrona.Columns.Add(dcNumerStrony);
 
             int i = 0;
 
