@@ -414,8 +414,7 @@ namespace SelroTro.RaportyWydruki
         /// <param name="Graf"></param>
         private void ObliczPolozeniePolTekstu(Graphics Graf)
         {
-            //gora i lewo strony
-            int iTempTop = PrinterSettings.DefaultPageSettings.Margins.Top;
+            //lewo strony
             float iTempLeft = PrinterSettings.DefaultPageSettings.Margins.Left;
 
             float iPozX = iTempLeft;
@@ -472,8 +471,7 @@ namespace SelroTro.RaportyWydruki
         /// <param name="TypTabeli">Typ tabeli -> do wydruku 1</param>
         private void DopasujSzerokoscTabeliDoStronyTekstu(int TypTabeli)
         {
-            //gora i lewo strony
-            int iTempTop = PrinterSettings.DefaultPageSettings.Margins.Top;
+            //lewo strony
             float iTempLeft = PrinterSettings.DefaultPageSettings.Margins.Left;
 
             float SumaSzer = ZwrocSumeSzerokosciKolumnTekstu(TypTabeli);
@@ -523,7 +521,7 @@ namespace SelroTro.RaportyWydruki
 
                             float width = float.Parse(LiniaAktualna[i]["Szerokosc"].ToString());
                             //Szerekosc
-                            float SzerPromlp = (float)(width * ProcentPrzeskaluj / 100);
+                            float SzerPromlp = width * ProcentPrzeskaluj / 100;
                             width -= SzerPromlp;
                             LiniaAktualna[i]["Szerokosc"] = width;
 
@@ -604,9 +602,8 @@ namespace SelroTro.RaportyWydruki
         /// </summary>
         private void PodzielNaStronyTekst()
         {
-            //gora i lewo strony
+            //gora strony
             int iTempTop = PrinterSettings.DefaultPageSettings.Margins.Top;
-            float iTempLeft = PrinterSettings.DefaultPageSettings.Margins.Left;
 
             //Pozycja Y zmniejszona o marginasy
             float WysMarg = iMaks_Wysokosc - (iTempTop * 2);
