@@ -654,11 +654,11 @@ namespace SelroTro.RaportyWydruki
         #endregion
         #endregion
 
-        private System.Collections.Generic.Dictionary<string, System.Drawing.RectangleF> WspTekstow;
+        private Dictionary<string, RectangleF> WspTekstow;
 
-        private System.Collections.Generic.Dictionary<string, int> PolozenieNaStronie;
+        private Dictionary<string, int> PolozenieNaStronie;
 
-        private System.Data.DataTable dtTekstWspStrona;
+        private DataTable dtTekstWspStrona;
 
     }
 }

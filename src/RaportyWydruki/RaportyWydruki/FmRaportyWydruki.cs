@@ -304,7 +304,7 @@ namespace SelroTro.RaportyWydruki
         {
             try
             {
-                Dictionary<int, SelroTro.ObiektyDanych.CLFilia> pFilie = SelroTro.ObiektyDanych.CLListaFilii.ZwrocSlownikIdFilia(false, (SelroTro.ObiektyDanych.CLUzytkownik)null);
+                Dictionary<int, SelroTro.ObiektyDanych.CLFilia> pFilie = SelroTro.ObiektyDanych.CLListaFilii.ZwrocSlownikIdFilia(false, null);
                 return pFilie[CLOgolne.AktualnieWybranaFilia];
             }
             catch { return null; }
