@@ -521,14 +521,14 @@ namespace SelroTro.RaportyWydruki
 
                             float width = float.Parse(LiniaAktualna[i]["Szerokosc"].ToString());
                             //Szerekosc
-                            float SzerPromlp = width * ProcentPrzeskaluj / 100;
-                            width -= SzerPromlp;
+                            float SzerOdjeta = width * ProcentPrzeskaluj / 100;
+                            width -= SzerOdjeta;
                             LiniaAktualna[i]["Szerokosc"] = width;
 
                             float wspX = float.Parse(LiniaAktualna[i]["WspX"].ToString());
                             wspX += iTempO;
                             LiniaAktualna[i]["WspX"] = wspX;
-                            iTempO -= SzerPromlp;
+                            iTempO -= SzerOdjeta;
                         }
                         iTemp++;
                     }
